@@ -28,6 +28,14 @@ namespace Sage.Payroll.PRWriter.CanadaT4Interfaces
             set;
         }
         /// <summary>
+        /// Gets or sets the SL (slip) records
+        /// </summary>
+        CanadaT4SLRecord[] SLRecords
+        {
+            get;
+            set;
+        }
+        /// <summary>
         /// Adds an instantiated Canadian T4 SL Record (ICanadaT4SLRecord) object to the underlying CanadaT4SLRecord List
         /// </summary>
         /// <param name="SLRecord">An instantiated CanadaT4SLRecord(ICanadaT4SLRecord) object to add to the underlying CanadaT4SLRecord List</param>
@@ -288,6 +296,14 @@ namespace Sage.Payroll.PRWriter.CanadaT4Interfaces
                 get; set;
             }
             
+            /// <summary> 
+            /// Gets or sets the Other Amount codes and Amounts
+            /// </summary> 
+            CanadaT4SLRecordOther[] OtherAmounts
+            {
+                get; set;
+            }
+
             /// <summary> 
             /// Add an Other Amount code and Amount
             /// </summary> 

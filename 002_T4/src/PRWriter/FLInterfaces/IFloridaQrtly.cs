@@ -37,6 +37,15 @@ namespace Sage.Payroll.PRWriter.FLInterfaces
         }
 
         /// <summary>
+        /// Gets or sets the employee records
+        /// </summary>
+        FloridaEmployee[] EmployeeRecords
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
         /// Adds an instanstiated Florida Employee Record (iEmployee) to the underlying FLEmployeeList
         /// </summary>
         /// <param name="Employee">An instantiated FLEmployeeList (IFloridaEmployee) to add to the underlying FLEmployeeList</param>

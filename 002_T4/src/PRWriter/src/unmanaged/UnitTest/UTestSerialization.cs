@@ -13,6 +13,8 @@ namespace MagMediaGenerator.UnitTest
 	{
 #region test fixture overrides
 		#region constructor
+		private static readonly string m_strTestRoot = Path.Combine(Path.GetTempPath(), "PRWriterUnitTest");
+
 		public TestSerialization()
 		{
 		}
@@ -27,10 +29,10 @@ namespace MagMediaGenerator.UnitTest
 		{
 			try
 			{	
-				if(!Directory.Exists("C:\\PRWriterUnitTest"))
-					Directory.CreateDirectory("C:\\PRWriterUnitTest");
-				if(!Directory.Exists("C:\\PRWriterUnitTest\\Output"))
-					Directory.CreateDirectory("C:\\PRWriterUnitTest\\Output");			
+				if(!Directory.Exists(m_strTestRoot))
+					Directory.CreateDirectory(m_strTestRoot);
+				if(!Directory.Exists(Path.Combine(m_strTestRoot, "Output")))
+					Directory.CreateDirectory(Path.Combine(m_strTestRoot, "Output"));			
 			}
 			catch(Exception e)
 			{				
@@ -45,8 +47,8 @@ namespace MagMediaGenerator.UnitTest
 		{
 			try
 			{
-				if(Directory.Exists("C:\\PRWriterUnitTest"))
-					Directory.Delete("C:\\PRWriterUnitTest",true);
+				if(Directory.Exists(m_strTestRoot))
+					Directory.Delete(m_strTestRoot,true);
 			}
 			catch (Exception e)
 			{
@@ -69,7 +71,7 @@ namespace MagMediaGenerator.UnitTest
 
 				//serialize the object to xml
 				string strErrorMessage = "";
-				if(oTransform.WriteSerializedXml(oCanadaT4,"C:\\PRWriterUnitTest\\Output\\utPRWriterRawXml.xml",ref strErrorMessage))
+				if(!oTransform.WriteSerializedXml(oCanadaT4,Path.Combine(m_strTestRoot, "Output", "utPRWriterRawXml.xml"),ref strErrorMessage))
 				{
 					Assert.Fail("PRTransform.WriteSerializedXml failed: "+strErrorMessage);
 				}
@@ -96,7 +98,7 @@ namespace MagMediaGenerator.UnitTest
 
 				//start the output
 				string strErrorMessage = "";
-				if(oTransform.WriteMagMediaFile(oCanadaT4,"C:\\PRWriterUnitTest\\Output\\utCanT4MagMedia_InvalidStyleSheet.xml","CanT42004BLAH.xsl",ref strErrorMessage))
+				if(oTransform.WriteMagMediaFile(oCanadaT4,Path.Combine(m_strTestRoot, "Output", "utCanT4MagMedia_InvalidStyleSheet.xml"),"CanT42004BLAH.xsl",ref strErrorMessage))
 				{
 					Assert.Fail("PRTransform.WriteMagMediaFile() should not have succeeded - the passed in style sheet was invalid");
 				}
@@ -123,7 +125,7 @@ namespace MagMediaGenerator.UnitTest
 
 				//start the output
 				string strErrorMessage = "";
-				if(oTransform.WriteMagMediaFile(oCanadaT4,"C:\\PRWriterUnitTest_Totally_invalid\\Output\\utCanT4MagMedia_InvalidOutputPath.xml","CanT42004.xsl",ref strErrorMessage))
+				if(oTransform.WriteMagMediaFile(oCanadaT4,Path.Combine(m_strTestRoot + "_Totally_invalid", "Output", "utCanT4MagMedia_InvalidOutputPath.xml"),"CanT42004.xsl",ref strErrorMessage))
 				{
 					Assert.Fail("PRTransform.WriteMagMediaFile() should not have succeeded -- the passed in output path was not valid");
 				}
@@ -149,7 +151,7 @@ namespace MagMediaGenerator.UnitTest
 
 				//start the output
 				string strErrorMessage = "";
-				if(!oTransform.WriteMagMediaFile(oCanadaT4,"C:\\PRWriterUnitTest\\Output\\utCanT4MagMedia_LoadTest.xml","CanT42004.xsl",ref strErrorMessage))
+				if(!oTransform.WriteMagMediaFile(oCanadaT4,Path.Combine(m_strTestRoot, "Output", "utCanT4MagMedia_LoadTest.xml"),"CanT42004.xsl",ref strErrorMessage))
 				{
 					Assert.Fail(strErrorMessage);
 				}
@@ -174,7 +176,7 @@ namespace MagMediaGenerator.UnitTest
 
 				//start the output
 				string strErrorMessage = "";
-				if(!oTransform.WriteMagMediaFile(oCanadaT4,"C:\\PRWriterUnitTest\\Output\\utCanT4MagMedia.xml","CanT42004.XSL",ref strErrorMessage))
+				if(!oTransform.WriteMagMediaFile(oCanadaT4,Path.Combine(m_strTestRoot, "Output", "utCanT4MagMedia.xml"),"CanT42004.XSL",ref strErrorMessage))
 				{
 					Assert.Fail(strErrorMessage);
 				}
@@ -201,7 +203,7 @@ namespace MagMediaGenerator.UnitTest
 
 				//start the output
 				string strErrorMessage = "";
-				if(oTransform.WriteMagMediaFile(oCanadaT4,"C:\\PRWriterUnitTest\\Output\\utCanT4MagMedia_null_object.xml","CanT42004.XSL",ref strErrorMessage))
+				if(oTransform.WriteMagMediaFile(oCanadaT4,Path.Combine(m_strTestRoot, "Output", "utCanT4MagMedia_null_object.xml"),"CanT42004.XSL",ref strErrorMessage))
 				{
 					Assert.Fail("PRTransform.WriteMagMediaFile() should not have succeeded in writing a null object");
 				}
