@@ -45,7 +45,7 @@ namespace Sage.Business.ELNETIA.Payroll.CanadaROE
                 {
                     throw new InvalidDataException(string.Format("{0}: '{1}' is not a 'code=ROE code,flags' line of a section.", filePath, line));
                 }
-                section[int.Parse(line.Substring(0, equals).Trim())] = line.Substring(equals + 1).Split(',');
+                section[int.Parse(line.Substring(0, equals).Trim())] = Array.ConvertAll(line.Substring(equals + 1).Split(','), field => field.Trim());
             }
         }
 
@@ -63,17 +63,17 @@ namespace Sage.Business.ELNETIA.Payroll.CanadaROE
         private bool Flag(string sectionName, int code, int flagIndex, Func<Exception> unknownCode)
         {
             string[] entry = Entry(sectionName, code, unknownCode);
-            return entry.Length > flagIndex && entry[flagIndex].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase);
+            return entry.Length > flagIndex && entry[flagIndex].Equals("Y", StringComparison.OrdinalIgnoreCase);
         }
 
         public string TranslatePayPeriodToROECode(int payPeriodType)
         {
-            return Entry("PayPeriod", payPeriodType, () => new InvalidPayPeriodTypeException())[0].Trim();
+            return Entry("PayPeriod", payPeriodType, () => new InvalidPayPeriodTypeException())[0];
         }
 
         public string TranslateTerminationReasonToROECode(int separationCode)
         {
-            return Entry("Separation", separationCode, () => new InvalidSeparationCodeException())[0].Trim();
+            return Entry("Separation", separationCode, () => new InvalidSeparationCodeException())[0];
         }
 
         public bool AreTerminationReasonCommentsMandatory(int separationCode)
@@ -83,7 +83,7 @@ namespace Sage.Business.ELNETIA.Payroll.CanadaROE
 
         public string TranslateVacationPayToROECode(int vacationPayCode)
         {
-            return Entry("VacationPay", vacationPayCode, () => new InvalidVacationPayCodeException())[0].Trim();
+            return Entry("VacationPay", vacationPayCode, () => new InvalidVacationPayCodeException())[0];
         }
 
         public bool IsVacationPayStartDateAllowed(int vacationPayCode)
@@ -103,7 +103,7 @@ namespace Sage.Business.ELNETIA.Payroll.CanadaROE
 
         public string TranslateOtherMoniesToROECode(int otherMoniesCode)
         {
-            return Entry("OtherMonies", otherMoniesCode, () => new InvalidOtherMoniesCodeException())[0].Trim();
+            return Entry("OtherMonies", otherMoniesCode, () => new InvalidOtherMoniesCodeException())[0];
         }
 
         public bool IsOtherMoniesStartDateAllowed(int otherMoniesCode)
@@ -123,7 +123,7 @@ namespace Sage.Business.ELNETIA.Payroll.CanadaROE
 
         public string TranslateSpecialPaymentsToROECode(int specialPaymentsCode)
         {
-            return Entry("SpecialPayments", specialPaymentsCode, () => new KeyNotFoundException("Unknown special payments code " + specialPaymentsCode))[0].Trim();
+            return Entry("SpecialPayments", specialPaymentsCode, () => new KeyNotFoundException("Unknown special payments code " + specialPaymentsCode))[0];
         }
 
         public bool IsSpecialPaymentsAmountMandatory(int specialPaymentsCode)
