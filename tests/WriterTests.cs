@@ -90,6 +90,8 @@ namespace PRWriter.UnitTests
             StringAssert.Contains("<cty_nm>Trois-Rivières</cty_nm>", file);
             StringAssert.Contains("<snm>Gagné</snm>", file);
             StringAssert.Contains("<cty_nm>Québec</cty_nm>", file);
+            Assert.AreSame(t4.TRecord, t4.ITRecord);
+            Assert.AreSame(t4.SURecord, t4.ISURecord);
         }
 
         [Test]
@@ -104,6 +106,8 @@ namespace PRWriter.UnitTests
             Assert.AreEqual(2, read.SLRecords.Length);
             Assert.AreEqual("Côté", read.SLRecords[0].snm);
             Assert.AreEqual("201.00", read.SLRecords[1].OtherAmounts[1].amount);
+            Assert.AreSame(read.TRecord, read.ITRecord);
+            Assert.AreSame(read.SURecord, read.ISURecord);
         }
 
         [Test]
@@ -129,6 +133,13 @@ namespace PRWriter.UnitTests
             Assert.AreEqual("Sunshine Builders", (string)returnData.Element("BusinessName"));
             CollectionAssert.AreEqual(new[] { "Nuñez1", "Nuñez2", "Nuñez3" }, returnData.Elements("Employee").Select(e => (string)e.Element("EmployeeLastName")));
             Assert.AreEqual("30000.00", (string)returnData.Elements("Employee").Last().Element("EmployeeTotalWages"));
+
+            florida.TransmissionHeader = new FloridaTransmissionHeader();
+            florida.OriginHeader = new FloridaOriginHeader();
+            florida.ReturnData = new FloridaReturnData();
+            Assert.AreSame(florida.TransmissionHeader, florida.ITransmissionHeader);
+            Assert.AreSame(florida.OriginHeader, florida.IOriginHeader);
+            Assert.AreSame(florida.ReturnData, florida.IReturnData);
         }
 
         [Test]
@@ -151,6 +162,10 @@ namespace PRWriter.UnitTests
             Assert.AreEqual("F", allowances[1].Type);
             Assert.AreEqual("JOBKEEPER-TOPUP", allowances[1].Description);
             Assert.AreEqual("F3", allowances[1].PayIDorFormula);
+
+            File.Delete(Path.Combine(_folder, "STPAdditionalOtherAllowances.xml"));
+            stp.ReadXml(_folder, "", ref xml);
+            Assert.AreEqual(27, stp.ReadXmlIntoObject(_folder).Count);
         }
 
         [Test]

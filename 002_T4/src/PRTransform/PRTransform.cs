@@ -59,7 +59,7 @@ namespace PRWriter.Transform
                 xsMagMedia.Serialize(strmXmlOut, objMagMediaClass);
                 XmlDocument xdocInputDoc = new XmlDocument();
 
-                xdocInputDoc.LoadXml(Encoding.UTF8.GetString(((MemoryStream)strmXmlOut).GetBuffer()));
+                xdocInputDoc.LoadXml(Encoding.UTF8.GetString(((MemoryStream)strmXmlOut).ToArray()));
 
                 // load the xsl document from the embbeded resources
                 Assembly aAssem = Assembly.GetExecutingAssembly();

@@ -61,13 +61,13 @@ namespace PRWriter.CanadaT4Interfaces
         public CanadaT4TRecord TRecord
         {
             get { return m_TRecord; }
-            set { m_TRecord = value; }
+            set { m_TRecord = value; m_ITRecord = value; }
         }
 
         public CanadaT4SURecord SURecord
         {
             get { return m_SURecord; }
-            set { m_SURecord = value; }
+            set { m_SURecord = value; m_ISURecord = value; }
         }
 
         /// <summary>

@@ -108,20 +108,20 @@ namespace Sage.Payroll.PRWriter.STPAdditionalOtherAllowances
             for (int fortnight = 1; fortnight <= 13; fortnight++)
             {
                 var startAllowance = new AdditionalOtherAllowance(string.Empty, string.Format("JOBKEEPER-START-FN{0}", fortnight.ToString("D2")), string.Empty);
-                if (separatedDescriptions != null && !separatedDescriptions.Contains(startAllowance.Description))
+                if (separatedDescriptions == null || !separatedDescriptions.Contains(startAllowance.Description))
                 {
                     otherAllowances.Add(startAllowance);
                 }
 
                 var finishAllowance = new AdditionalOtherAllowance(string.Empty, string.Format("JOBKEEPER-FINISH-FN{0}", fortnight.ToString("D2")), string.Empty);
-                if (separatedDescriptions != null && !separatedDescriptions.Contains(finishAllowance.Description))
+                if (separatedDescriptions == null || !separatedDescriptions.Contains(finishAllowance.Description))
                 {
                     otherAllowances.Add(finishAllowance);
                 }
             }
 
             var topUpAllowance = new AdditionalOtherAllowance(string.Empty, "JOBKEEPER-TOPUP", string.Empty);
-            if (separatedDescriptions != null && !separatedDescriptions.Contains(topUpAllowance.Description))
+            if (separatedDescriptions == null || !separatedDescriptions.Contains(topUpAllowance.Description))
             {
                 otherAllowances.Add(topUpAllowance);
             }

@@ -69,6 +69,7 @@ namespace Sage.Payroll.PRWriter.CanadaT4Interfaces
             set
             {
                 m_TRecord = value;
+                m_ITRecord = value;
             }
         } 
         
@@ -81,6 +82,7 @@ namespace Sage.Payroll.PRWriter.CanadaT4Interfaces
             set
             {
                 m_SURecord = value;
+                m_ISURecord = value;
             }
         }
         public void AddCanT4SLRecord(ICanadaT4SLRecord slRecord)

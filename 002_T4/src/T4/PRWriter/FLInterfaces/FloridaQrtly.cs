@@ -44,6 +44,7 @@ namespace Sage.Payroll.PRWriter.FLInterfaces
             set
             {
                 m_TransmissionHeader = value;
+                m_ITransmissionHeader = value;
             }
         }
 
@@ -70,6 +71,7 @@ namespace Sage.Payroll.PRWriter.FLInterfaces
             set
             {
                 m_OriginHeader = value;
+                m_IOriginHeader = value;
             }
         }
 
@@ -96,6 +98,7 @@ namespace Sage.Payroll.PRWriter.FLInterfaces
             set
             {
                 m_ReturnData = value;
+                m_IReturnData = value;
             }
         }
 

@@ -55,7 +55,7 @@ namespace Sage.Payroll.PRWriter.Transform
                 xmlser1.Serialize(StreamObj, objMagMediaClass);
 
                 XmlDocument docInputDocument = new XmlDocument();
-                docInputDocument.LoadXml(System.Text.Encoding.UTF8.GetString(((MemoryStream)StreamObj).GetBuffer()));
+                docInputDocument.LoadXml(System.Text.Encoding.UTF8.GetString(((MemoryStream)StreamObj).ToArray()));
 
                 // 0) Get the assembly (DLL)
                 Assembly thisAssembly = Assembly.GetExecutingAssembly();
