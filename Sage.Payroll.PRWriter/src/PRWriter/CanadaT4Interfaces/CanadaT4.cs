@@ -77,17 +77,16 @@ namespace PRWriter.CanadaT4Interfaces
         public void AddCanT4SLRecord(ICanadaT4SLRecord slRecord)
         {
             UInt64 lSize = (UInt64) (m_SLRecords.GetLength(0)+1);
-            CanadaT4SLRecord[] slNewArray = new CanadaT4SLRecord[(UInt32)lSize];
+            CanadaT4SLRecord[] slNewArray = new CanadaT4SLRecord[lSize];
 
             // copy over all but the last element, there is no current last element
             // we want it to be vacant
-            for (UInt64 i = 0; i < (UInt64)(lSize - 1); i++)
+            for (UInt64 i = 0; i < lSize - 1; i++)
             {
                 slNewArray[i] = m_SLRecords[i];
             }
 
             // add a new data obj to the array at the new last element
-            slNewArray[lSize - 1] = new CanadaT4SLRecord();
             slNewArray[lSize - 1] = (CanadaT4SLRecord)slRecord;
 
             // now copy our class member to the new array

@@ -262,16 +262,15 @@ namespace PRWriter.CanadaT4Interfaces
         public void AddOtherAmount(ICanadaT4SLRecordOther otherAmount)
         {
             UInt64 lSize = (UInt64)(m_OtherAmounts.GetLength(0) +1);
-            CanadaT4SLRecordOther[] slOtherArray = new CanadaT4SLRecordOther[(UInt32)lSize];
+            CanadaT4SLRecordOther[] slOtherArray = new CanadaT4SLRecordOther[lSize];
 
             // copy over all but the new last element
-            for (UInt64 i = 0; i < (UInt64)(lSize - 1);i++)
+            for (UInt64 i = 0; i < lSize - 1;i++)
             {
                 slOtherArray[i] = m_OtherAmounts[i];
             }
             
             // add a new data obj
-            slOtherArray[lSize - 1] = new CanadaT4SLRecordOther();
             slOtherArray[lSize - 1] = (CanadaT4SLRecordOther)otherAmount;
         
             // copy it over

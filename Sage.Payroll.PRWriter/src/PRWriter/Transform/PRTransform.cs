@@ -54,12 +54,12 @@ namespace PRWriter.Transform
             try
             {
                 // serialize the class into XmlDocument
-                Stream strmXmlOut = new MemoryStream();
+                MemoryStream strmXmlOut = new MemoryStream();
                 XmlSerializer xsMagMedia = new XmlSerializer(objMagMediaClass.GetType());
                 xsMagMedia.Serialize(strmXmlOut, objMagMediaClass);
                 XmlDocument xdocInputDoc = new XmlDocument();
 
-                xdocInputDoc.LoadXml(Encoding.UTF8.GetString(((MemoryStream)strmXmlOut).ToArray()));
+                xdocInputDoc.LoadXml(Encoding.UTF8.GetString(strmXmlOut.ToArray()));
 
                 // load the xsl document from the embbeded resources
                 Assembly aAssem = Assembly.GetExecutingAssembly();

@@ -91,7 +91,6 @@ namespace Sage.Payroll.PRWriter.CanadaT4Interfaces
 
             CanadaT4SLRecord[] SLRecordsTmp = new CanadaT4SLRecord[len];
             m_SLRecords.CopyTo(SLRecordsTmp, 0);
-            SLRecordsTmp[len - 1] = new CanadaT4SLRecord();
             SLRecordsTmp[len - 1] = (CanadaT4SLRecord)slRecord;
             m_SLRecords = SLRecordsTmp;
         }

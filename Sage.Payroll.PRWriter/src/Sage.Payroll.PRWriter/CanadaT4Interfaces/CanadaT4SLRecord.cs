@@ -435,7 +435,6 @@ namespace Sage.Payroll.PRWriter.CanadaT4Interfaces
 
             CanadaT4SLRecordOther[] OtherAmountsTmp = new CanadaT4SLRecordOther[len];
             m_OtherAmounts.CopyTo(OtherAmountsTmp, 0);
-            OtherAmountsTmp[len - 1] = new CanadaT4SLRecordOther();
             OtherAmountsTmp[len - 1] = (CanadaT4SLRecordOther)otherAmount;
             m_OtherAmounts = OtherAmountsTmp;
         }

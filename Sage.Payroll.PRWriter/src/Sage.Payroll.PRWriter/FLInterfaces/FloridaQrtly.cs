@@ -121,7 +121,6 @@ namespace Sage.Payroll.PRWriter.FLInterfaces
 
                 FloridaEmployee[] EmployeeRecordsTmp = new FloridaEmployee[len];
                 m_EmployeeRecords.CopyTo(EmployeeRecordsTmp, 0);
-                EmployeeRecordsTmp[len - 1] = new FloridaEmployee();
                 EmployeeRecordsTmp[len - 1] = (FloridaEmployee)Employee;
                 m_EmployeeRecords = EmployeeRecordsTmp;
         }

@@ -50,12 +50,12 @@ namespace Sage.Payroll.PRWriter.Transform
 
             try
             {
-                Stream StreamObj = new MemoryStream();
+                MemoryStream StreamObj = new MemoryStream();
                 XmlSerializer xmlser1 = new XmlSerializer(objMagMediaClass.GetType());
                 xmlser1.Serialize(StreamObj, objMagMediaClass);
 
                 XmlDocument docInputDocument = new XmlDocument();
-                docInputDocument.LoadXml(System.Text.Encoding.UTF8.GetString(((MemoryStream)StreamObj).ToArray()));
+                docInputDocument.LoadXml(System.Text.Encoding.UTF8.GetString(StreamObj.ToArray()));
 
                 // 0) Get the assembly (DLL)
                 Assembly thisAssembly = Assembly.GetExecutingAssembly();
