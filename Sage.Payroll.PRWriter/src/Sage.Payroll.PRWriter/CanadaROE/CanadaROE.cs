@@ -446,9 +446,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
             ROERecord roeRecord = _roeHeader.GetROERecord(CurrentEmployeeNumber);
             if (roeRecord != null)
             {
-                B19_Detail_SpecialPaymentsInformation b19Detail = null;
-
-                    b19Detail = new B19_Detail_SpecialPaymentsInformation(specialPaymentCode,
+                B19_Detail_SpecialPaymentsInformation b19Detail = new B19_Detail_SpecialPaymentsInformation(specialPaymentCode,
                                                                                                             specialPaymentAmount);
                 roeRecord.AddBlock19Detail(b19Detail);
             }

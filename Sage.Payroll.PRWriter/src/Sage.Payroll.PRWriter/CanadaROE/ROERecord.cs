@@ -139,7 +139,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
         {
             if (block06 != null)
             {
-                var payPeriodCode = ROEMetaData.TranslatePayPeriodToROECode(block06.PayPeriodType);
+                ROEMetaData.TranslatePayPeriodToROECode(block06.PayPeriodType);
                 _block06 = new B06_PayPeriodType(block06.PayPeriodType)
                 {
                     ROEMetaData = ROEMetaData
@@ -311,7 +311,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
         {
             if (block16 != null)
             {
-                var separationCode = ROEMetaData.TranslateTerminationReasonToROECode(block16.SeparationCode);
+                ROEMetaData.TranslateTerminationReasonToROECode(block16.SeparationCode);
                 _block16 = new B16_ReasonForIssuingThisROEInformation(
                     block16.SeparationCode,
                     block16.ContactFirstName,
@@ -333,7 +333,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
         {
             if (block17ABlock != null && block17ABlock.VacationPay != null)
             {
-                var vacationCode = ROEMetaData.TranslateVacationPayToROECode(block17ABlock.VacationPay.Code);
+                ROEMetaData.TranslateVacationPayToROECode(block17ABlock.VacationPay.Code);
 
                 if (!Sage.Business.ELNETIA.Payroll.CanadaROE.ROEUtility.ValidAmount(block17ABlock.VacationPay.Amount))
                 {
@@ -357,7 +357,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
         {
             if (block17ADetail != null)
             {
-                var vacationCode = ROEMetaData.TranslateVacationPayToROECode(block17ADetail.Code);
+                ROEMetaData.TranslateVacationPayToROECode(block17ADetail.Code);
 
                 if (!Sage.Business.ELNETIA.Payroll.CanadaROE.ROEUtility.ValidAmount(block17ADetail.Amount))
                 {
@@ -429,7 +429,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
             {
                 foreach (var detail in block17CBlock.OtherMoniesInfoList)
                 {
-                    var otherCode = ROEMetaData.TranslateOtherMoniesToROECode(detail.Code);
+                    ROEMetaData.TranslateOtherMoniesToROECode(detail.Code);
 
                     if (!Sage.Business.ELNETIA.Payroll.CanadaROE.ROEUtility.ValidAmount(detail.Amount))
                     {
@@ -456,7 +456,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
         {
             if (block17CDetail != null)
             {
-                var otherCode = ROEMetaData.TranslateOtherMoniesToROECode(block17CDetail.Code);
+                ROEMetaData.TranslateOtherMoniesToROECode(block17CDetail.Code);
 
                 if (!Sage.Business.ELNETIA.Payroll.CanadaROE.ROEUtility.ValidAmount(block17CDetail.Amount))
                 {

@@ -126,7 +126,6 @@ namespace Sage.Payroll.PRWriter.STPAdditionalOtherAllowances
                 otherAllowances.Add(topUpAllowance);
             }
 
-            var extraTypes = new System.Type[] { typeof(AdditionalOtherAllowance) };
             var serializer = new XmlSerializer(typeof(List<AdditionalOtherAllowance>));
             var fs = new FileStream(xmlPath, FileMode.Create);
             serializer.Serialize(fs, otherAllowances);
