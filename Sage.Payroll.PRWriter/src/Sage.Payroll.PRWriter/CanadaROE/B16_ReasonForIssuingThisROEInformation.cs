@@ -49,7 +49,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
          get { return _TEL_ContactPhoneNumber; }
       }
 
-      public string ContactPhoneExtentionNumber
+      public string ContactPhoneExtensionNumber
       {
          get { return _EXT_ContactPhoneExtensionNumber; }
       }
@@ -100,9 +100,9 @@ namespace Sage.Payroll.PRWriter.CanadaROE
             xmlWriter.WriteElementString("AC" , ContactAreaCode);
             xmlWriter.WriteElementString("TEL", ContactPhoneNumber);
 
-            if (!String.IsNullOrEmpty(ContactPhoneExtentionNumber))
+            if (!String.IsNullOrEmpty(ContactPhoneExtensionNumber))
             {
-               xmlWriter.WriteElementString("EXT", ContactPhoneExtentionNumber);
+               xmlWriter.WriteElementString("EXT", ContactPhoneExtensionNumber);
             }
 
             xmlWriter.WriteEndElement(); // End element B16

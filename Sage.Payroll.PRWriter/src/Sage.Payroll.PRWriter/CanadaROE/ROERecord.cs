@@ -318,7 +318,7 @@ namespace Sage.Payroll.PRWriter.CanadaROE
                     block16.ContactLastName,
                     block16.ContactAreaCode,
                     block16.ContactPhoneNumber,
-                    block16.ContactPhoneExtentionNumber)
+                    block16.ContactPhoneExtensionNumber)
                 {
                     ROEMetaData = ROEMetaData
                 };

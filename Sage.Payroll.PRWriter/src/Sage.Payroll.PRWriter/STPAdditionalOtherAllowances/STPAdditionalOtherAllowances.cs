@@ -17,7 +17,7 @@ namespace Sage.Payroll.PRWriter.STPAdditionalOtherAllowances
     [ProgId("STPAdditionalOtherAllowances")]
     public class STPAdditionalOtherAllowances : ISTPAdditionalOtherAllowances, IDisposable
     {
-        private string _xmlHardocdedFileNameWithExtension = "STPAdditionalOtherAllowances.xml";
+        private string _xmlHardcodedFileNameWithExtension = "STPAdditionalOtherAllowances.xml";
         private List<AdditionalOtherAllowance> _otherAllowances;
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace Sage.Payroll.PRWriter.STPAdditionalOtherAllowances
 
         private string CreateXMLPath(string datafolder)
         {
-            return Path.Combine(datafolder, this._xmlHardocdedFileNameWithExtension);
+            return Path.Combine(datafolder, this._xmlHardcodedFileNameWithExtension);
         }
 
         private void CreateInitialOtherAllowancesXML(string xmlPath, string existingOtherAllowanceDescriptions)
